@@ -14,15 +14,15 @@ public static class Program {
 		return g;
 	}
 	static T Part<T>(string name, float y = 0) where T : Component, new() => Make(name, y).AddComponent<T>();
-	static Sheep MakeSheep(int n, Sheep.scoreType kind, int heads){
+	static Sheep MakeSheep(int n, Sheep.scoreType kind){
 		Sheep s = Part<Sheep>("Sheep" + n);
 		s.gameObject.tag = "Sheep";
 		s._scoreX = kind;
 		s.rend = new[]{ s.gameObject };
-		s.headdress = Enumerable.Range(1, heads).Select(i => Make("Sheep" + n + "Head" + (i > 1 ? "" + i : ""))).ToArray();
-		s.head = s.headdress[0];
-		s.head2 = s.headdress[1];
-		if(heads > 2) s.head3 = s.headdress[2];
+		s.head = Make("Sheep" + n + "Head");
+		s.head2 = Make("Sheep" + n + "Head2");
+		if(n < 3) s.head3 = Make("Sheep" + n + "Head3");
+		s.headdress = new[]{ s.head, s.head2, s.head3 }.Where(h => h != null).ToArray();
 		return s;
 	}
 
@@ -31,9 +31,9 @@ public static class Program {
 		GameObject.scene.Clear();
 		Part<Settings>("Settings")._mobile = true;
 		SheepFactory sf = Part<SheepFactory>("SheepFactory");
-		sf.sheep_1 = MakeSheep(1, Sheep.scoreType.x1, 3);
-		sf.sheep_2 = MakeSheep(2, Sheep.scoreType.x2, 3);
-		sf.sheep_3 = MakeSheep(3, Sheep.scoreType.half_life_mod, 2);
+		sf.sheep_1 = MakeSheep(1, Sheep.scoreType.x1);
+		sf.sheep_2 = MakeSheep(2, Sheep.scoreType.x2);
+		sf.sheep_3 = MakeSheep(3, Sheep.scoreType.half_life_mod);
 		Luna moon = Part<Luna>("Moon", 3);
 		moon._luna = moon.gameObject;
 		moon.endPos = Make("MoonEnd", -2).transform;
@@ -62,8 +62,8 @@ public static class Program {
 
 	// Takes one typed action and answers with what it shows, then the game's state.
 	public static string Act(string line){
-		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		GameObject g = GameObject.Find(w.Length > 1 ? w[1] : "");
+		string[] w = line.Split(' ');
+		GameObject g = GameObject.Find(w[1]);
 		string shown = "";
 		switch(w[0]){
 			case "press": if(g.collider2D.enabled) g.SendMessage("OnMouseDown"); break;

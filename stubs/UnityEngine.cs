@@ -8,14 +8,12 @@ using System.Reflection;
 namespace UnityEngine {
 	public class Object {
 		public string name;
-		public static void Destroy(Object o){
-			GameObject.scene.Remove(o as GameObject);
-		}
+		public static void Destroy(Object o) => GameObject.scene.Remove(o as GameObject);
 	}
 
 	public class GameObject : Object {
-		public static List<GameObject> scene = new List<GameObject>();
-		public List<Component> parts = new List<Component>();
+		public static List<GameObject> scene = new();
+		public List<Component> parts = new();
 		public bool activeSelf = true;
 		public string tag;
 		public Transform transform;
@@ -29,29 +27,24 @@ namespace UnityEngine {
 		public Collider2D collider2D => GetComponent<Collider2D>();
 		public void SetActive(bool a) => activeSelf = a;
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T();
-			c.gameObject = this;
+			T c = new T { gameObject = this };
 			parts.Add(c);
 			return c;
 		}
 		public T GetComponent<T>() => parts.OfType<T>().FirstOrDefault();
-		public Component GetComponent(string type) => parts.FirstOrDefault(c => c.GetType().Name == type);
 		public static GameObject Find(string n) => scene.FirstOrDefault(g => g.name == n);
 		public void SendMessage(string method, object value = null){
 			foreach(Component c in parts.ToArray()) c.Call(method, value);
 		}
-		// One frame: Start before the first Update of each behaviour on an active object, then the Invokes now due.
+		// One frame: each behaviour on an active object gets Start before its first Update, then its due Invokes.
 		public static void Frame(){
 			Time.time += Time.deltaTime;
-			List<MonoBehaviour> all = scene.Where(g => g.activeSelf).SelectMany(g => g.parts.OfType<MonoBehaviour>()).ToList();
-			foreach(MonoBehaviour b in all){
+			foreach(MonoBehaviour b in scene.Where(g => g.activeSelf).SelectMany(g => g.parts.OfType<MonoBehaviour>()).ToList()){
 				if(!b.started){
 					b.started = true;
 					b.Call("Start");
 				}
 				b.Call("Update");
-			}
-			foreach(MonoBehaviour b in all){
 				foreach(var i in b.pending.Where(i => i.time <= Time.time).ToList()){
 					b.pending.Remove(i);
 					b.Call(i.method);
@@ -65,9 +58,9 @@ namespace UnityEngine {
 		public Transform transform => gameObject.transform;
 		public Animation animation => gameObject.animation;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(string type) => gameObject.GetComponent(type);
+		public Component GetComponent(string type) => gameObject.parts.FirstOrDefault(c => c.GetType().Name == type);
 		public bool CompareTag(string t) => gameObject.tag == t;
-		// Calls a method by name, public or private, as the engine calls its messages and animation events.
+		// Calls a method by name, public or private, as the engine sends messages and animation events.
 		public void Call(string method, object value = null){
 			MethodInfo m = GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			if(m != null) m.Invoke(this, m.GetParameters().Length > 0 ? new[]{ value } : null);
@@ -76,7 +69,7 @@ namespace UnityEngine {
 
 	public class MonoBehaviour : Component {
 		public bool started;
-		public List<(float time, string method)> pending = new List<(float, string)>();
+		public List<(float time, string method)> pending = new();
 		public void Invoke(string method, float seconds) => pending.Add((Time.time + seconds, method));
 	}
 
@@ -98,21 +91,17 @@ namespace UnityEngine {
 	public struct Vector3 {
 		public float x, y, z;
 		public Vector3(float x, float y, float z){ this.x = x; this.y = y; this.z = z; }
-		public static Vector3 Lerp(Vector3 a, Vector3 b, float t){
-			t = Math.Min(t, 1f);
-			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-		}
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 	}
 
 	public static class Time { public static float deltaTime = 0.02f, time; }
 	public static class Random {
-		static System.Random r = new System.Random();
-		public static float Range(float min, float max) => min + (float)r.NextDouble() * (max - min);
+		public static float Range(float min, float max) => min + (float)System.Random.Shared.NextDouble() * (max - min);
 	}
 	public static class Input { public static Vector3 mousePosition; }
 	// The pointer is taken in world units, so the point stays as it is.
 	public class Camera {
-		public static Camera main = new Camera();
+		public static Camera main = new();
 		public Vector3 ScreenToWorldPoint(Vector3 p) => p;
 	}
 	public static class Application {
