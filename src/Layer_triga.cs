@@ -4,7 +4,7 @@ public class Layer_triga : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D other){
 				if (other.CompareTag ("Sheep")) {
 					// Moves all of the sheep's body and headdress renderers to sorting layer ID 1.
-					Sheep obt = (Sheep)other.GetComponent("Sheep");
+					Sheep obt = other.GetComponent<Sheep>();
 					for (int i = 0; i < obt.rend.Length; i++) {
 							obt.rend [i].renderer.sortingLayerID = 1;
 					}

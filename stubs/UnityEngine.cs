@@ -58,7 +58,6 @@ namespace UnityEngine {
 		public Transform transform => gameObject.transform;
 		public Animation animation => gameObject.animation;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(string type) => gameObject.parts.FirstOrDefault(c => c.GetType().Name == type);
 		public bool CompareTag(string t) => gameObject.tag == t;
 		// Calls a method by name, public or private, as the engine sends messages and animation events.
 		public void Call(string method, object value = null){
